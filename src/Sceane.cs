@@ -1,0 +1,38 @@
+using UnityEngine;
+
+/// <summary>
+/// Drifts the object back and forth along x.
+/// </summary>
+public class Sceane : MonoBehaviour
+{ 
+    bool a;
+    bool b;
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    void FixedUpdate()
+    {
+        
+    }
+
+    void Update()
+    {
+        // Moves left 0.002 per frame until x drops below −6.5.
+        if (gameObject.transform.position.x > -6.5f && a == false)
+            gameObject.transform.Translate(new Vector2(-1.0f, 0.0f) * 0.002f);
+
+        if(gameObject.transform.position.x<-6.5f)
+        a = true;
+
+        // Then moves right until x passes 7.5, where the direction flips back.
+        if (a == true)
+            gameObject.transform.Translate(new Vector2(1.0f, 0.0f) * 0.002f);
+
+        if (gameObject.transform.position.x > 7.5f && a == true)
+            a = false;
+            
+}
+}

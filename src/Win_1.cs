@@ -1,0 +1,56 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Win panel: moves onto "Pos_1" after a win, shows the record and plays the win sound once.
+/// </summary>
+public class Win_1 : MonoBehaviour
+{
+    GameObject Matrix_Check;
+    GameObject TimePosition_Win;
+    GameObject Score;
+
+    string f_record;
+
+    public int k;
+    public Text Final_Record;
+    public AudioSource MusicOn;
+    bool Chek;
+
+
+    
+
+    void Start()
+    {
+        Matrix_Check = GameObject.Find("Panel");
+        TimePosition_Win = GameObject.Find("Pos_1");
+        
+        MusicOn = GetComponent<AudioSource>();
+    }
+
+    void Update()
+    {
+        f_record = Matrix_Check.GetComponent<Score_2>().record;
+
+        if (Matrix_Check.GetComponent<Matrix>().Stop_Win == true)
+        {
+            transform.position = TimePosition_Win.transform.position;
+        }
+
+        f_record = "Record: " + f_record;
+        Final_Record.text = f_record;
+
+
+        // Chek keeps the sound to a single play; it plays only when music is on ("Ch_Music" is 0).
+        if (Matrix_Check.GetComponent<Matrix>().Stop_Win == true && Chek == false 
+            && PlayerPrefs.GetInt("Ch_Music") == 0)
+        {
+            MusicOn.Play();
+            Chek = true;
+        }
+
+       
+    }
+
+    
+}

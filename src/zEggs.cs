@@ -1,0 +1,88 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+
+public class zEggs : MonoBehaviour {
+
+    Animator Run_Text;
+    GameObject Text_Out;
+
+    Text textEggs;
+
+    AudioSource MusicEggs;
+
+    GameObject MainSource;
+
+    GameObject Panel;
+
+    int k;
+
+	// Use this for initialization
+	void Start () {
+        k = 0;
+        Text_Out = GameObject.Find("Music_Name");
+        Run_Text = Text_Out.GetComponent<Animator>();
+
+        textEggs = Text_Out.GetComponent<Text>();
+
+        MainSource = GameObject.Find("Music_Name");
+
+        MusicEggs = GetComponent<AudioSource>();
+
+        Panel = GameObject.Find("Panel");
+    }
+	
+	// Update is called once per frame
+	void Update () {
+
+        // Silences the joke music once Panel's Matrix component reports Stop_Win. Panel must carry
+        // that component.
+        if (Panel.GetComponent<Matrix>().Stop_Win == true)
+        {
+            MusicEggs.Stop();
+        }
+    }
+    void OnMouseDown()
+    {
+
+        // k counts every click and is never reset. Messages appear only at exactly 20, 40, 60, 80,
+        // 100 and 1000 clicks.
+        k++;
+        if (k == 20)
+        {
+            textEggs.text = "What are you fu%$@#ng doing???";
+            Run_Text.Play("Stop_Text");
+
+            // At 20 clicks, the main music on Music_Name is muted before the joke audio starts.
+            // Text_Out and MainSource are the same object.
+            MainSource.GetComponent<AudioSource>().volume = 0f;
+
+            MusicEggs.Play();
+        }
+        if (k == 40)
+        {
+            textEggs.text = "Why???";
+            Run_Text.Play("Stop_Text");
+        }
+        if (k == 60)
+        {
+            textEggs.text = "Don't tuch!!!";
+            Run_Text.Play("Stop_Text");
+        }
+        if (k == 80)
+        {
+            textEggs.text = "I don't care. Translate: Мне все равно";
+            Run_Text.Play("Stop_Text");
+        }
+        if (k == 100)
+        {
+            textEggs.text = "TROLOLOLOLOL ^_^ 0_o <0_0>";
+            Run_Text.Play("Stop_Text");
+        }
+        if (k == 1000)
+        {
+            textEggs.text = "WOW  1000. Ты крут";
+            Run_Text.Play("Stop_Text");
+        }
+    }
+}
