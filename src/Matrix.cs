@@ -195,14 +195,14 @@ public class Matrix : MonoBehaviour
                 if (x == 1)
                 {
                     p = p - 1;
-                    m1[p++, s] = m1[p, s];
+                    m1[p + 1, s] = m1[p, s];
                     m1[p, s] = 0;
                     x = 0;
                 }
                 if (x == 2)
                 {
                     s = s - 1;
-                    m1[p, s++] = m1[p, s];
+                    m1[p, s + 1] = m1[p, s];
                     m1[p, s] = 0;
                     x = 0;
                 } 
@@ -377,6 +377,7 @@ public class Matrix : MonoBehaviour
 
         BannerView bannerView = new BannerView(banner, AdSize.Banner, AdPosition.Bottom);
         AdRequest request = new AdRequest.Builder().Build();
+        bannerView.LoadAd(request);
 
     }
 
@@ -524,6 +525,7 @@ public class Matrix : MonoBehaviour
             {
                 ad = new InterstitialAd(Big_banner_win);
                 AdRequest request = new AdRequest.Builder().Build();
+                ad.LoadAd(request);
                 // The ad is shown only if it reports loaded; Stop_Win is set either way.
                 if (ad.IsLoaded())
                 { 

@@ -108,10 +108,10 @@ public class Test : MonoBehaviour
         }
         
 
-        // Banner is an iterator, so calling it directly does not run its body.
+        // Banner is an iterator, so it runs as a coroutine.
         if (Matrix_S.GetComponent<Matrix>().Stop_Win == true)
         {
-            Banner();
+            StartCoroutine(Banner());
         }
 
     }
@@ -193,7 +193,7 @@ public class Test : MonoBehaviour
                 k = 0;
             }
 
-            if (x != xE && x != yE)
+            if (x != xE && y != yE)
             {
                 proof = false;
             }

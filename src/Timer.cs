@@ -105,7 +105,7 @@ public class Timer : MonoBehaviour
                 PlayerPrefs.Save();
             }
 
-            test = PlayerPrefs.GetFloat("B_Second");
+            test = PlayerPrefs.GetFloat("B_Seconds");
             
         }
         
@@ -120,7 +120,7 @@ public class Timer : MonoBehaviour
                 PlayerPrefs.Save();
             }
 
-            test = PlayerPrefs.GetFloat("B_Second_5x5");
+            test = PlayerPrefs.GetFloat("B_Seconds_5x5");
         }
 
         // The combined time-and-record string is written only when Score_2 reports a new 4x4 move

@@ -18,15 +18,60 @@ public class BoardTests
     }
 
     [Fact]
-    public void TapOnATileBesideTheBlankSwapsThemAndCountsOneMove()
+    public void FourByFourStartPassesTheParityRuleAndWinsOnceAllRowsAreInOrder()
     {
-        Game.Open(0);
-        Vector3 blank = Game.At("0");
-        string tile = Game.TileAt(blank.x, blank.y + 1) ?? Game.TileAt(blank.x, blank.y - 1);
-        Vector3 from = Game.At(tile);
-        Engine.Tap(tile);
-        Assert.Equal(blank, Game.At(tile));
-        Assert.Equal(from, Game.At("0"));
-        Assert.Equal("1", Game.Text("ScoreText"));
+        Game.Open(2);
+        Matrix matrix = Game.Get<Matrix>("Panel");
+        Assert.Equal(0, matrix.N % 2);
+        Assert.Equal(16, Game.Cells(4));
+        string last = Game.OneMoveFromWin(4);
+        Assert.False(matrix.Stop_Win);
+        Engine.Tap(last);
+        Assert.True(matrix.Stop_Win);
+    }
+
+    // The walk ends with the blank in its home corner about once in 75 starts.
+    [Fact]
+    public void FiveByFiveStartsPutEveryTileOnItsOwnCellAndWinOnceAllRowsAreInOrder()
+    {
+        Game.Open(4);
+        for (int start = 0; start < 600; start++)
+        {
+            Engine.Open(4);
+            Assert.Equal(25, Game.Cells(5));
+        }
+        Matrix matrix = Game.Get<Matrix>("Panel");
+        string last = Game.OneMoveFromWin(5);
+        Assert.False(matrix.Stop_Win);
+        Engine.Tap(last);
+        Assert.True(matrix.Stop_Win);
+    }
+
+    [Fact]
+    public void Matrix5x5StartHasAnEvenNAndWinsOnceItsFourRowsAreInOrder()
+    {
+        _Matrix_5x5 matrix = null;
+        Game.Make(() =>
+        {
+            GameObject[] units = new GameObject[25];
+            for (int cell = 0; cell < 25; cell++)
+            {
+                units[(cell + 1) % 25] = new GameObject(((cell + 1) % 25).ToString());
+                units[(cell + 1) % 25].transform.position = new Vector2(cell % 5, -(cell / 5));
+            }
+            matrix = new GameObject("Matrix").AddComponent<_Matrix_5x5>();
+            matrix.units = units;
+        });
+        Assert.Equal(0, matrix.N % 2);
+        for (int value = 1; value < 16; value++)
+        {
+            Game.Put(value.ToString(), (value - 1) % 4, -((value - 1) / 4));
+        }
+        Game.Put("0", 3, -2);
+        Engine.Frame();
+        Assert.False(matrix.Stop_Win);
+        Game.Put("0", 3, -3);
+        Engine.Frame();
+        Assert.True(matrix.Stop_Win);
     }
 }

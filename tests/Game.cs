@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -18,6 +20,14 @@ public static class Game
         Engine.Open(scene);
     }
 
+    // A scene of the test's own objects, in no build order: built, started and updated once.
+    public static void Make(Action build)
+    {
+        PlayerPrefs.DeleteAll();
+        Engine.Scenes = new Action[] { build };
+        Engine.Open(0);
+    }
+
     public static T Get<T>(string name) where T : Component
     {
         return GameObject.Find(name).GetComponent<T>();
@@ -31,6 +41,37 @@ public static class Game
     public static Vector3 At(string name)
     {
         return GameObject.Find(name).transform.position;
+    }
+
+    // Whether the object of that name, found among the inactive ones too, is active.
+    public static bool Active(string name)
+    {
+        foreach (GameObject obj in Engine.Scene)
+        {
+            if (obj.name == name)
+            {
+                return obj.active;
+            }
+        }
+        throw new ArgumentException(name);
+    }
+
+    public static void Swap(string a, string b)
+    {
+        Vector3 first = At(a);
+        GameObject.Find(a).transform.position = At(b);
+        GameObject.Find(b).transform.position = first;
+    }
+
+    // How many cells the tiles of a size × size board stand on.
+    public static int Cells(int size)
+    {
+        HashSet<(float, float)> cells = new HashSet<(float, float)>();
+        for (int value = 0; value < size * size; value++)
+        {
+            cells.Add((At(value.ToString()).x, At(value.ToString()).y));
+        }
+        return cells.Count;
     }
 
     public static void Put(string name, float x, float y)
