@@ -16,10 +16,11 @@ namespace UnityEngine
             Engine.Doomed.Add(obj);
         }
 
-        // False for null and for an object that has been destroyed.
+        // False for null, for an object that has been destroyed and for a component of one.
         public static implicit operator bool(Object obj)
         {
-            return obj != null && !obj.destroyed;
+            Component component = obj as Component;
+            return obj != null && !obj.destroyed && (component == null || !component.gameObject.destroyed);
         }
     }
 

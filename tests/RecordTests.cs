@@ -1,0 +1,83 @@
+using UnityEngine;
+using Xunit;
+
+public class RecordTests
+{
+    [Fact]
+    public void AFourByFourWinKeepsTheRecordAndWinCountAndTheNextGameShowsTheRecord()
+    {
+        Game.Open(0);
+        Engine.Tap(Game.OneMoveFromWin(4));
+        Engine.Frame();
+        Assert.Equal(2, PlayerPrefs.GetInt("Records"));
+        Assert.Equal(1, PlayerPrefs.GetInt("Wins"));
+        Assert.Equal("Score: 2", Game.Text("Score_F"));
+        Engine.Tap("YES");
+        Assert.Equal("2", Game.Text("RecordText"));
+        Assert.Equal("Wins: 1", Game.Text("Wins"));
+    }
+
+    [Fact]
+    public void FiveByFiveAndImageModeWinsKeepTheirOwnRecords()
+    {
+        Game.Open(4);
+        Engine.Tap(Game.OneMoveFromWin(5));
+        Assert.Equal(2, PlayerPrefs.GetInt("Records_5x5"));
+        Assert.Equal(0, PlayerPrefs.GetInt("Records"));
+        Game.Open(0);
+        Engine.Tap("Mode_1");
+        Engine.Tap(Game.OneMoveFromWin(4));
+        Assert.Equal(2, PlayerPrefs.GetInt("Mode_Image_01"));
+        Engine.Tap("YES");
+        Assert.Equal("2", Game.Text("RecordText"));
+    }
+
+    [Theory]
+    [InlineData(75f, "01:15")]
+    [InlineData(605f, "10:05")]
+    [InlineData(615f, "10:15")]
+    public void TimerShowsMinutesAndSeconds(float seconds, string shown)
+    {
+        Game.Open(2);
+        Time.time = seconds;
+        Engine.Frame();
+        Assert.Equal(shown, Game.Text("timertext"));
+    }
+
+    [Fact]
+    public void AWinKeepsTheBestTimePerSizeAndTheTimeWithTheRecord()
+    {
+        Game.Open(2);
+        Time.time = 125f;
+        Engine.Tap(Game.OneMoveFromWin(4));
+        Assert.Equal("Best Time: 02:05", Game.Text("best_time"));
+        Assert.Equal("Now Time: 02:05", Game.Text("now_time"));
+        Assert.Equal("Best Time + Record: 02:05", Game.Text("Time_and_Record"));
+        Engine.Open(4);
+        Time.time = 190f;
+        Engine.Tap(Game.OneMoveFromWin(5));
+        Assert.Equal("Best Time: 01:05", Game.Text("best_time"));
+        Assert.Equal("02:05", PlayerPrefs.GetString("Best_Time_String"));
+    }
+
+    [Fact]
+    public void WinPanelMovesOntoPos1ShowsTheRecordAndPlaysItsSoundOnceWhileMusicIsOn()
+    {
+        Game.Open(2);
+        AudioSource sound = Game.Get<AudioSource>("Win");
+        Engine.Tap(Game.OneMoveFromWin(4));
+        Engine.Frame();
+        Assert.Equal(Game.At("Pos_1"), Game.At("Win"));
+        Assert.True(sound.isPlaying);
+        sound.Stop();
+        Engine.Frame();
+        Assert.False(sound.isPlaying);
+
+        Engine.Tap("_Music_On");
+        Engine.Tap("YES");
+        sound = Game.Get<AudioSource>("Win");
+        Engine.Tap(Game.OneMoveFromWin(4));
+        Assert.Equal("Record: 2", Game.Text("Final_Record"));
+        Assert.False(sound.isPlaying);
+    }
+}
