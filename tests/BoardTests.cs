@@ -21,13 +21,9 @@ public class BoardTests
     public void FourByFourStartPassesTheParityRuleAndWinsOnceAllRowsAreInOrder()
     {
         Game.Open(2);
-        Matrix matrix = Game.Get<Matrix>("Panel");
-        Assert.Equal(0, matrix.N % 2);
+        Assert.Equal(0, Game.Get<Matrix>("Panel").N % 2);
         Assert.Equal(16, Game.Cells(4));
-        string last = Game.OneMoveFromWin(4);
-        Assert.False(matrix.Stop_Win);
-        Engine.Tap(last);
-        Assert.True(matrix.Stop_Win);
+        WinsOnTheLastMoveOnly(4);
     }
 
     // The walk ends with the blank in its home corner about once in 75 starts.
@@ -40,8 +36,13 @@ public class BoardTests
             Engine.Open(4);
             Assert.Equal(25, Game.Cells(5));
         }
+        WinsOnTheLastMoveOnly(5);
+    }
+
+    static void WinsOnTheLastMoveOnly(int size)
+    {
         Matrix matrix = Game.Get<Matrix>("Panel");
-        string last = Game.OneMoveFromWin(5);
+        string last = Game.OneMoveFromWin(size);
         Assert.False(matrix.Stop_Win);
         Engine.Tap(last);
         Assert.True(matrix.Stop_Win);

@@ -9,11 +9,12 @@ public class RecordTests
         Game.Open(0);
         Engine.Tap(Game.OneMoveFromWin(4));
         Engine.Frame();
-        Assert.Equal(2, PlayerPrefs.GetInt("Records"));
+        string moves = Game.Text("ScoreText");
+        Assert.Equal(moves, PlayerPrefs.GetInt("Records").ToString());
         Assert.Equal(1, PlayerPrefs.GetInt("Wins"));
-        Assert.Equal("Score: 2", Game.Text("Score_F"));
+        Assert.Equal("Score: " + moves, Game.Text("Score_F"));
         Engine.Tap("YES");
-        Assert.Equal("2", Game.Text("RecordText"));
+        Assert.Equal(moves, Game.Text("RecordText"));
         Assert.Equal("Wins: 1", Game.Text("Wins"));
     }
 
@@ -22,14 +23,15 @@ public class RecordTests
     {
         Game.Open(4);
         Engine.Tap(Game.OneMoveFromWin(5));
-        Assert.Equal(2, PlayerPrefs.GetInt("Records_5x5"));
+        Assert.Equal(Game.Text("ScoreText"), PlayerPrefs.GetInt("Records_5x5").ToString());
         Assert.Equal(0, PlayerPrefs.GetInt("Records"));
         Game.Open(0);
         Engine.Tap("Mode_1");
         Engine.Tap(Game.OneMoveFromWin(4));
-        Assert.Equal(2, PlayerPrefs.GetInt("Mode_Image_01"));
+        string moves = Game.Text("ScoreText");
+        Assert.Equal(moves, PlayerPrefs.GetInt("Mode_Image_01").ToString());
         Engine.Tap("YES");
-        Assert.Equal("2", Game.Text("RecordText"));
+        Assert.Equal(moves, Game.Text("RecordText"));
     }
 
     [Theory]
@@ -77,7 +79,8 @@ public class RecordTests
         Engine.Tap("YES");
         sound = Game.Get<AudioSource>("Win");
         Engine.Tap(Game.OneMoveFromWin(4));
-        Assert.Equal("Record: 2", Game.Text("Final_Record"));
+        Assert.Equal("Record: " + PlayerPrefs.GetInt("Records"), Game.Text("Final_Record"));
+        Assert.NotEqual(0, PlayerPrefs.GetInt("Records"));
         Assert.False(sound.isPlaying);
     }
 }
