@@ -12,7 +12,7 @@ namespace UnityEngine
     {
         static readonly Dictionary<string, object> keys = new Dictionary<string, object>();
 
-        static string File
+        static string FileName
         {
             get
             {
@@ -24,11 +24,11 @@ namespace UnityEngine
         // Each line is: kind (i, f or s), key and value, split by tabs.
         static PlayerPrefs()
         {
-            if (!System.IO.File.Exists(File))
+            if (!File.Exists(FileName))
             {
                 return;
             }
-            foreach (string line in System.IO.File.ReadAllLines(File))
+            foreach (string line in File.ReadAllLines(FileName))
             {
                 string[] parts = line.Split('\t', 3);
                 if (parts[0] == "i")
@@ -54,7 +54,7 @@ namespace UnityEngine
                 string kind = key.Value is int ? "i" : key.Value is float ? "f" : "s";
                 lines.Add(kind + "\t" + key.Key + "\t" + Convert.ToString(key.Value, CultureInfo.InvariantCulture));
             }
-            System.IO.File.WriteAllLines(File, lines);
+            File.WriteAllLines(FileName, lines);
         }
 
         public static void DeleteAll()
