@@ -69,7 +69,8 @@ public static class Game
         HashSet<(float, float)> cells = new HashSet<(float, float)>();
         for (int value = 0; value < size * size; value++)
         {
-            cells.Add((At(value.ToString()).x, At(value.ToString()).y));
+            Vector3 position = At(value.ToString());
+            cells.Add((position.x, position.y));
         }
         return cells.Count;
     }
