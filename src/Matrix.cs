@@ -409,6 +409,7 @@ public class Matrix : MonoBehaviour
     // Update is called once per frame
     public void Update()
     {
+        Check1 = Check2 = Check3 = Check4 = Check5 = false;
         if (Size == 4)
         {
             if (Math.Round(units[1].transform.position.y, 3) == Math.Round(y1, 3))

@@ -44,6 +44,15 @@ public class BoardTests
         Matrix matrix = Game.Get<Matrix>("Panel");
         string last = Game.OneMoveFromWin(size);
         Assert.False(matrix.Stop_Win);
+        // The last row in order with the row above it not: each row was in order once, yet no win.
+        string end = (size * (size - 1)).ToString();
+        string before = (size * (size - 1) - 1).ToString();
+        Game.Swap(last, "0");
+        Game.Swap(end, before);
+        Engine.Frame();
+        Assert.False(matrix.Stop_Win);
+        Game.Swap(end, before);
+        Game.Swap(last, "0");
         Engine.Tap(last);
         Assert.True(matrix.Stop_Win);
     }
