@@ -21,6 +21,8 @@ public static class Play
         {
             line = line.Trim();
             Time.time = (float)clock.Elapsed.TotalSeconds;
+            // The engine runs frames all the time: one at the line's time, before acting on it.
+            Engine.Frame();
             if (line.StartsWith("drag "))
             {
                 Engine.Drag(line.Substring(5));
