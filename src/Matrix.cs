@@ -241,8 +241,8 @@ public class Matrix : MonoBehaviour
                 for (int row = 0; row <= m1.GetUpperBound(0); row++)
                     for (int col = 0; col <= m1.GetUpperBound(1); col++)
                     {
-                        i = random3.Next(0, m1.GetUpperBound(1));
-                        j = random3.Next(0, m1.GetUpperBound(0));
+                        i = random3.Next(0, m1.GetUpperBound(1) + 1);
+                        j = random3.Next(0, m1.GetUpperBound(0) + 1);
                         k = m1[i, j];
                         m1[i, j] = m1[row, col];
                         m1[row, col] = k;
