@@ -43,14 +43,14 @@ public class Timer : MonoBehaviour
 
        // Example: t = 125.4 gives minutes "2" and seconds "5", shown as "02:05".
        string minutes = ((int)t / 60).ToString();
-       // "f0" rounds, so 59.6 seconds shows as "60" while minutes stays on the lower count.
-       string seconds = (t % 60).ToString("f0");
+       // Whole seconds are cut down, so 59.6 seconds shows as "59" until the minute turns.
+       string seconds = ((int)t % 60).ToString();
 
 
 
         int minutes_int = (int)t / 60;
         seconds_int = t % 60;
-        seconds_int = Mathf.Round(seconds_int);
+        seconds_int = (int)seconds_int;
 
         if (t >= 60)
         {
