@@ -85,8 +85,9 @@ public class CollisionModelAndTransPos : MonoBehaviour
         {
             if (transform.position.y == ButtonPoint[i].transform.position.y || transform.position.x == ButtonPoint[i].transform.position.x)
             {
-                // Only the first four matches are kept; array and Way need at least four slots.
-                if (k < 4)
+                // Only the first four points that match are kept, each once; array and Way need at
+                // least four slots.
+                if (k < 4 && System.Array.IndexOf(array, ButtonPoint[i], 0, k) < 0)
                 {
                     Debug.Log(k);
                     Way[k] = s;
@@ -101,10 +102,10 @@ public class CollisionModelAndTransPos : MonoBehaviour
 
 
 
-        // After the first frame i runs from 1 to 14, so ButtonPoint needs at least 15 entries.
+        // i runs from 0 to 14, one point a frame, so ButtonPoint needs at least 15 entries.
         if (i == 14)
         {
-            i = 0;
+            i = -1;
         }
         i++;
     }

@@ -49,10 +49,11 @@ public class PartTests
     [Fact]
     public void CollisionPartKeepsTheFirstFourPointsInLineAndLessThan3UnitsAway()
     {
+        // The first two points come in line and within reach only after a round of all fifteen.
         Vector2[] points =
         {
-            new Vector2(1, 0), new Vector2(5, 0), new Vector2(1, 1), new Vector2(0, 2), new Vector2(2, 2),
-            new Vector2(0, -1), new Vector2(-2, 0), new Vector2(0, -2.5f)
+            new Vector2(9, 9), new Vector2(5, 0), new Vector2(1, 1), new Vector2(0, 2), new Vector2(2, 2),
+            new Vector2(0, -1), new Vector2(-2, 0), new Vector2(0, 3)
         };
         CollisionModelAndTransPos part = null;
         Game.Make(() =>
@@ -70,11 +71,15 @@ public class PartTests
                 part.array[i] = new GameObject("Slot").transform;
             }
         });
-        for (int frame = 0; frame < 30; frame++)
+        for (int frame = 1; frame < 15; frame++)
         {
             Engine.Frame();
         }
-        Assert.Equal(new[] { part.ButtonPoint[0], part.ButtonPoint[3], part.ButtonPoint[5], part.ButtonPoint[6] }, part.array);
-        Assert.Equal(new[] { 1f, 2f, 1f, 2f }, part.Way);
+        part.ButtonPoint[0].position = new Vector2(1, 0);
+        part.ButtonPoint[1].position = new Vector2(0, -2.5f);
+        Engine.Frame();
+        Engine.Frame();
+        Assert.Equal(new[] { part.ButtonPoint[3], part.ButtonPoint[5], part.ButtonPoint[6], part.ButtonPoint[0] }, part.array);
+        Assert.Equal(new[] { 2f, 1f, 2f, 1f }, part.Way);
     }
 }
