@@ -136,7 +136,9 @@ public class Score_2 : MonoBehaviour
         Wins.text = "Wins: " + PlayerPrefs.GetInt("Wins").ToString();
 
         // A stored record of 0 means none yet, so any finished 4x4 game in scenes up to 2 sets it.
+        // In image mode IntRecord_4x4 holds the image record, which must not replace "Records".
         if (g < IntRecord_4x4 && Panel.GetComponent<Matrix>().Stop_Win == true && Panel.GetComponent<Matrix>().Size == 4
+                && Mode_Check != "Image_01"
                 || IntRecord_4x4 == 0 && Panel.GetComponent<Matrix>().Stop_Win == true && Panel.GetComponent<Matrix>().Size == 4 && PlayerPrefs.GetInt("Sceane") <= 2)
         {
             Record_new = true;
@@ -152,9 +154,7 @@ public class Score_2 : MonoBehaviour
 
             Record_new = true;
             PlayerPrefs.SetInt("Records_5x5", g);
-            // j++ writes j first and then increments, so the stored value is the count before the
-            // increment.
-            PlayerPrefs.SetInt("Wins", j++);
+            PlayerPrefs.SetInt("Wins", j);
             PlayerPrefs.Save();
         }
 
@@ -188,10 +188,10 @@ public class Score_2 : MonoBehaviour
         }
 
 
-        // Runs only while the stored "Wins" still equals the value read at Start, then reloads the
-        // record text for the current mode.
+        // Runs after the win has changed the stored "Wins" from the value read at Start, and
+        // reloads the record text for the current mode.
         if (Panel.GetComponent<Matrix>().Size == 4 
-                && Panel.GetComponent<Matrix>().Stop_Win == true && S_Wins == PlayerPrefs.GetInt("Wins"))
+                && Panel.GetComponent<Matrix>().Stop_Win == true && S_Wins != PlayerPrefs.GetInt("Wins"))
         {
             if (Mode_Check != "Image_01")
             {
@@ -205,7 +205,7 @@ public class Score_2 : MonoBehaviour
             }
 
             record = IntRecord_4x4.ToString();
-            PlayerPrefs.SetInt("Wins", j++);
+            PlayerPrefs.SetInt("Wins", j);
             RecordText.text = record;
         }
 
@@ -224,7 +224,7 @@ public class Score_2 : MonoBehaviour
             if (PlayerPrefs.GetInt("Mode_Image_01") > g || PlayerPrefs.GetInt("Mode_Image_01") == 0)
             {
                 PlayerPrefs.SetInt("Mode_Image_01", g);
-                PlayerPrefs.SetInt("Wins", j++);
+                PlayerPrefs.SetInt("Wins", j);
                 PlayerPrefs.Save();
             }
         }

@@ -13,6 +13,8 @@ public class RecordTests
         Assert.Equal(moves, PlayerPrefs.GetInt("Records").ToString());
         Assert.Equal(1, PlayerPrefs.GetInt("Wins"));
         Assert.Equal("Score: " + moves, Game.Text("Score_F"));
+        Assert.Equal(moves, Game.Text("RecordText"));
+        Assert.Equal("Record: " + moves, Game.Text("Final_Record"));
         Engine.Tap("YES");
         Assert.Equal(moves, Game.Text("RecordText"));
         Assert.Equal("Wins: 1", Game.Text("Wins"));
@@ -23,13 +25,26 @@ public class RecordTests
     {
         Game.Open(4);
         Engine.Tap(Game.OneMoveFromWin(5));
+        Engine.Frame();
         Assert.Equal(Game.Text("ScoreText"), PlayerPrefs.GetInt("Records_5x5").ToString());
         Assert.Equal(0, PlayerPrefs.GetInt("Records"));
+        // A win that sets the record counts as much as one that does not.
+        int once = PlayerPrefs.GetInt("Wins");
+        Engine.Tap("YES");
+        Engine.Tap(Game.OneMoveFromWin(5));
+        Engine.Frame();
+        Assert.Equal(2 * once, PlayerPrefs.GetInt("Wins"));
+
         Game.Open(0);
+        PlayerPrefs.SetInt("Records", 500);
+        PlayerPrefs.SetInt("Mode_Image_01", 400);
         Engine.Tap("Mode_1");
         Engine.Tap(Game.OneMoveFromWin(4));
+        Engine.Frame();
         string moves = Game.Text("ScoreText");
         Assert.Equal(moves, PlayerPrefs.GetInt("Mode_Image_01").ToString());
+        Assert.Equal(500, PlayerPrefs.GetInt("Records"));
+        Assert.Equal(1, PlayerPrefs.GetInt("Wins"));
         Engine.Tap("YES");
         Assert.Equal(moves, Game.Text("RecordText"));
     }
