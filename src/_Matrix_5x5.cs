@@ -12,10 +12,10 @@ public class _Matrix_5x5 : MonoBehaviour
 
 {
     /// <summary>
-    /// Each flag marks one row as in order. Update only sets them to true and never clears them, so
-    /// a row counts once it has been ordered.
+    /// Each flag marks one row as in order. Update clears them at the start of each frame, so a
+    /// row counts only while it is in order.
     /// </summary>
-    public bool Check1, Check2, Check3, Check4;
+    public bool Check1, Check2, Check3, Check4, Check5;
 
     GameObject Sceane;
     //Init Matrix
@@ -53,7 +53,7 @@ public class _Matrix_5x5 : MonoBehaviour
 
         // Column x values come from tiles 1..5 and row y values from tiles 1, 6, 11, 16 and 21
         // before anything moves. Those tiles must start in their ordered places in the scene, and
-        // units needs at least 22 entries.
+        // units needs 25 entries.
         x1 = units[1].transform.position.x;
         x2 = units[2].transform.position.x;
         x3 = units[3].transform.position.x;
@@ -152,20 +152,19 @@ public class _Matrix_5x5 : MonoBehaviour
                     }
                 }
             }
-            // N is the sum of those counts plus the blank's row. For example, 3 inversions with
-            // the blank in row 1 give N = 4, which is accepted.
-            N = n + e;
+            // N is the sum of those counts. On a board five wide the blank's row does not count, so
+            // for example 4 inversions give N = 4, which is accepted.
+            N = n;
         }
 
-        // Only values 0..15 in rows 0..3 and columns 0..3 are moved. Cell (kk, ll) goes to
-        // (x[ll+1], y[kk+1]). Tiles for other values or other cells stay where they are.
+        // Every value 0..24 is moved. Cell (kk, ll) goes to (x[ll+1], y[kk+1]).
         for (int kk = 0; kk <= p.GetUpperBound(0); kk++)
         {
             for (int ll = 0; ll <= p.GetUpperBound(1); ll++)
             {
                 l = p[kk, ll];
 
-                for (int y = 0; y <= 15; y++)
+                for (int y = 0; y <= 24; y++)
                 {
                     if (l == y)
                     {
@@ -187,6 +186,10 @@ public class _Matrix_5x5 : MonoBehaviour
                             {
                                 units[y].transform.position = new Vector3(x4, y1, zP);
                             }
+                            if (ll == 4)
+                            {
+                                units[y].transform.position = new Vector3(x5, y1, zP);
+                            }
                         }
 
                         if (kk == 1)
@@ -206,6 +209,10 @@ public class _Matrix_5x5 : MonoBehaviour
                             if (ll == 3)
                             {
                                 units[y].transform.position = new Vector3(x4, y2, zP);
+                            }
+                            if (ll == 4)
+                            {
+                                units[y].transform.position = new Vector3(x5, y2, zP);
                             }
                         }
 
@@ -227,6 +234,10 @@ public class _Matrix_5x5 : MonoBehaviour
                             {
                                 units[y].transform.position = new Vector3(x4, y3, zP);
                             }
+                            if (ll == 4)
+                            {
+                                units[y].transform.position = new Vector3(x5, y3, zP);
+                            }
                         }
 
                         if (kk == 3)
@@ -247,6 +258,34 @@ public class _Matrix_5x5 : MonoBehaviour
                             {
                                 units[y].transform.position = new Vector3(x4, y4, zP);
                             }
+                            if (ll == 4)
+                            {
+                                units[y].transform.position = new Vector3(x5, y4, zP);
+                            }
+                        }
+
+                        if (kk == 4)
+                        {
+                            if (ll == 0)
+                            {
+                                units[y].transform.position = new Vector3(x1, y5, zP);
+                            }
+                            if (ll == 1)
+                            {
+                                units[y].transform.position = new Vector3(x2, y5, zP);
+                            }
+                            if (ll == 2)
+                            {
+                                units[y].transform.position = new Vector3(x3, y5, zP);
+                            }
+                            if (ll == 3)
+                            {
+                                units[y].transform.position = new Vector3(x4, y5, zP);
+                            }
+                            if (ll == 4)
+                            {
+                                units[y].transform.position = new Vector3(x5, y5, zP);
+                            }
                         }
                     }
                 }
@@ -263,6 +302,8 @@ public class _Matrix_5x5 : MonoBehaviour
     /// </summary>
     void Update()
     {
+        Check1 = Check2 = Check3 = Check4 = Check5 = false;
+
         //1
         if (Math.Round(units[1].transform.position.y, 3) == Math.Round(y1, 3))
         {
@@ -272,42 +313,54 @@ public class _Matrix_5x5 : MonoBehaviour
                 {
                     if (Math.Round(units[4].transform.position.y, 3) == Math.Round(y1, 3))
                     {
-                        if (Math.Round(units[1].transform.position.x, 3) == Math.Round(x1, 3))
+                        if (Math.Round(units[5].transform.position.y, 3) == Math.Round(y1, 3))
                         {
-                            if (Math.Round(units[2].transform.position.x, 3) == Math.Round(x2, 3))
+                            if (Math.Round(units[1].transform.position.x, 3) == Math.Round(x1, 3))
                             {
-                                if (Math.Round(units[3].transform.position.x, 3) == Math.Round(x3, 3))
+                                if (Math.Round(units[2].transform.position.x, 3) == Math.Round(x2, 3))
                                 {
-                                    if (Math.Round(units[4].transform.position.x, 3) == Math.Round(x4, 3))
+                                    if (Math.Round(units[3].transform.position.x, 3) == Math.Round(x3, 3))
                                     {
-                                        Check1 = true;
+                                        if (Math.Round(units[4].transform.position.x, 3) == Math.Round(x4, 3))
+                                        {
+                                            if (Math.Round(units[5].transform.position.x, 3) == Math.Round(x5, 3))
+                                            {
+                                                Check1 = true;
+                                            }
+                                        }
                                     }
                                 }
                             }
                         }
                     }
-                } 
+                }
             }
         }
 
         //2
-        if (Math.Round(units[5].transform.position.y, 3) == Math.Round(y2, 3))
+        if (Math.Round(units[6].transform.position.y, 3) == Math.Round(y2, 3))
         {
-            if (Math.Round(units[6].transform.position.y, 3) == Math.Round(y2, 3))
+            if (Math.Round(units[7].transform.position.y, 3) == Math.Round(y2, 3))
             {
-                if (Math.Round(units[7].transform.position.y, 3) == Math.Round(y2, 3))
+                if (Math.Round(units[8].transform.position.y, 3) == Math.Round(y2, 3))
                 {
-                    if (Math.Round(units[8].transform.position.y, 3) == Math.Round(y2, 3))
+                    if (Math.Round(units[9].transform.position.y, 3) == Math.Round(y2, 3))
                     {
-                        if (Math.Round(units[5].transform.position.x, 3) == Math.Round(x1, 3))
+                        if (Math.Round(units[10].transform.position.y, 3) == Math.Round(y2, 3))
                         {
-                            if (Math.Round(units[6].transform.position.x, 3) == Math.Round(x2, 3))
+                            if (Math.Round(units[6].transform.position.x, 3) == Math.Round(x1, 3))
                             {
-                                if (Math.Round(units[7].transform.position.x, 3) == Math.Round(x3, 3))
+                                if (Math.Round(units[7].transform.position.x, 3) == Math.Round(x2, 3))
                                 {
-                                    if (Math.Round(units[8].transform.position.x, 3) == Math.Round(x4, 3))
+                                    if (Math.Round(units[8].transform.position.x, 3) == Math.Round(x3, 3))
                                     {
-                                        Check2 = true;
+                                        if (Math.Round(units[9].transform.position.x, 3) == Math.Round(x4, 3))
+                                        {
+                                            if (Math.Round(units[10].transform.position.x, 3) == Math.Round(x5, 3))
+                                            {
+                                                Check2 = true;
+                                            }
+                                        }
                                     }
                                 }
                             }
@@ -318,23 +371,29 @@ public class _Matrix_5x5 : MonoBehaviour
         }
 
         //3
-        if (Math.Round(units[9].transform.position.y, 3) == Math.Round(y3, 3))
+        if (Math.Round(units[11].transform.position.y, 3) == Math.Round(y3, 3))
         {
-            if (Math.Round(units[10].transform.position.y, 3) == Math.Round(y3, 3))
+            if (Math.Round(units[12].transform.position.y, 3) == Math.Round(y3, 3))
             {
-                if (Math.Round(units[11].transform.position.y, 3) == Math.Round(y3, 3))
+                if (Math.Round(units[13].transform.position.y, 3) == Math.Round(y3, 3))
                 {
-                    if (Math.Round(units[12].transform.position.y, 3) == Math.Round(y3, 3))
+                    if (Math.Round(units[14].transform.position.y, 3) == Math.Round(y3, 3))
                     {
-                        if (Math.Round(units[9].transform.position.x, 3) == Math.Round(x1, 3))
+                        if (Math.Round(units[15].transform.position.y, 3) == Math.Round(y3, 3))
                         {
-                            if (Math.Round(units[10].transform.position.x, 3) == Math.Round(x2, 3))
+                            if (Math.Round(units[11].transform.position.x, 3) == Math.Round(x1, 3))
                             {
-                                if (Math.Round(units[11].transform.position.x, 3) == Math.Round(x3, 3))
+                                if (Math.Round(units[12].transform.position.x, 3) == Math.Round(x2, 3))
                                 {
-                                    if (Math.Round(units[12].transform.position.x, 3) == Math.Round(x4, 3))
+                                    if (Math.Round(units[13].transform.position.x, 3) == Math.Round(x3, 3))
                                     {
-                                        Check3 = true;
+                                        if (Math.Round(units[14].transform.position.x, 3) == Math.Round(x4, 3))
+                                        {
+                                            if (Math.Round(units[15].transform.position.x, 3) == Math.Round(x5, 3))
+                                            {
+                                                Check3 = true;
+                                            }
+                                        }
                                     }
                                 }
                             }
@@ -345,25 +404,29 @@ public class _Matrix_5x5 : MonoBehaviour
         }
 
         //4
-        if (Math.Round(units[13].transform.position.y, 3) == Math.Round(y4, 3))
+        if (Math.Round(units[16].transform.position.y, 3) == Math.Round(y4, 3))
         {
-            if (Math.Round(units[14].transform.position.y, 3) == Math.Round(y4, 3))
+            if (Math.Round(units[17].transform.position.y, 3) == Math.Round(y4, 3))
             {
-                if (Math.Round(units[15].transform.position.y, 3) == Math.Round(y4, 3))
+                if (Math.Round(units[18].transform.position.y, 3) == Math.Round(y4, 3))
                 {
-                    // The fourth row expects units[0], the tile placed at the value-0 cell, in the
-                    // fourth column.
-                    if (Math.Round(units[0].transform.position.y, 3) == Math.Round(y4, 3))
+                    if (Math.Round(units[19].transform.position.y, 3) == Math.Round(y4, 3))
                     {
-                        if (Math.Round(units[13].transform.position.x, 3) == Math.Round(x1, 3))
+                        if (Math.Round(units[20].transform.position.y, 3) == Math.Round(y4, 3))
                         {
-                            if (Math.Round(units[14].transform.position.x, 3) == Math.Round(x2, 3))
+                            if (Math.Round(units[16].transform.position.x, 3) == Math.Round(x1, 3))
                             {
-                                if (Math.Round(units[15].transform.position.x, 3) == Math.Round(x3, 3))
+                                if (Math.Round(units[17].transform.position.x, 3) == Math.Round(x2, 3))
                                 {
-                                    if (Math.Round(units[0].transform.position.x, 3) == Math.Round(x4, 3))
+                                    if (Math.Round(units[18].transform.position.x, 3) == Math.Round(x3, 3))
                                     {
-                                        Check4 = true;
+                                        if (Math.Round(units[19].transform.position.x, 3) == Math.Round(x4, 3))
+                                        {
+                                            if (Math.Round(units[20].transform.position.x, 3) == Math.Round(x5, 3))
+                                            {
+                                                Check4 = true;
+                                            }
+                                        }
                                     }
                                 }
                             }
@@ -373,8 +436,43 @@ public class _Matrix_5x5 : MonoBehaviour
             }
         }
 
-        // Stop_Win is set once all four rows have been seen in order. Nothing here resets it.
-        if (Check1 && Check2 && Check3 && Check4)
+        //5
+        if (Math.Round(units[21].transform.position.y, 3) == Math.Round(y5, 3))
+        {
+            if (Math.Round(units[22].transform.position.y, 3) == Math.Round(y5, 3))
+            {
+                if (Math.Round(units[23].transform.position.y, 3) == Math.Round(y5, 3))
+                {
+                    if (Math.Round(units[24].transform.position.y, 3) == Math.Round(y5, 3))
+                    {
+                        // The fifth row expects units[0], the tile placed at the value-0 cell, in
+                        // the fifth column.
+                        if (Math.Round(units[0].transform.position.y, 3) == Math.Round(y5, 3))
+                        {
+                            if (Math.Round(units[21].transform.position.x, 3) == Math.Round(x1, 3))
+                            {
+                                if (Math.Round(units[22].transform.position.x, 3) == Math.Round(x2, 3))
+                                {
+                                    if (Math.Round(units[23].transform.position.x, 3) == Math.Round(x3, 3))
+                                    {
+                                        if (Math.Round(units[24].transform.position.x, 3) == Math.Round(x4, 3))
+                                        {
+                                            if (Math.Round(units[0].transform.position.x, 3) == Math.Round(x5, 3))
+                                            {
+                                                Check5 = true;
+                                            }
+                                        }
+                                    }
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+        }
+
+        // Stop_Win is set once all five rows are in order in the same frame. Nothing here resets it.
+        if (Check1 && Check2 && Check3 && Check4 && Check5)
         {
             Stop_Win = true;
         }
