@@ -9,7 +9,7 @@ using GoogleMobileAds.Api;
 /// </summary>
 public class Test : MonoBehaviour
 {
-    private GameObject Matrix_S;
+    private GameObject Panel;
     private GameObject Click_Change;
     private GameObject Music_Check;
     private bool On_Off;
@@ -33,7 +33,7 @@ public class Test : MonoBehaviour
     void Start()
     {
        Music_Check = GameObject.Find("_Music_On");
-       Matrix_S = GameObject.Find("Panel");
+       Panel = GameObject.Find("Panel");
 
 
 
@@ -109,7 +109,7 @@ public class Test : MonoBehaviour
         
 
         // Banner is an iterator, so it runs as a coroutine.
-        if (Matrix_S.GetComponent<Matrix>().Stop_Win == true)
+        if (Panel.GetComponent<Matrix>().Stop_Win == true)
         {
             StartCoroutine(Banner());
         }
@@ -207,7 +207,7 @@ public class Test : MonoBehaviour
 
             }
 
-            if (proof && Matrix_S.GetComponent<Matrix>().Stop_Win == false)
+            if (proof && Panel.GetComponent<Matrix>().Stop_Win == false)
             {
                 // Three-step swap through TimePoint: the tile takes EndPoint's place and EndPoint
                 // takes the tile's old place.

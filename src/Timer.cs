@@ -19,7 +19,7 @@ public class Timer : MonoBehaviour
     public Text now_time;
     public Text Time_and_Record;
 
-    GameObject Pannel_Script;
+    GameObject Panel;
 
     
 
@@ -29,7 +29,7 @@ public class Timer : MonoBehaviour
 
     void Start()
     {
-        Pannel_Script = GameObject.Find("Panel");
+        Panel = GameObject.Find("Panel");
         startTime = Time.time;
 
         Time_and_Record.text = "Best Time + Record: " + PlayerPrefs.GetString("BestTime+Record");
@@ -85,20 +85,20 @@ public class Timer : MonoBehaviour
         }
 
         // time stops updating when the puzzle is won, so it keeps the finishing time.
-        if (Pannel_Script.GetComponent<Matrix>().Stop_Win == false)
+        if (Panel.GetComponent<Matrix>().Stop_Win == false)
         {
             time = timertext.text;
         }
 
         
-        if (Pannel_Script.GetComponent<Matrix>().Size == 4)
+        if (Panel.GetComponent<Matrix>().Size == 4)
         {
 
             
 
             // A stored 0 means no best time yet; otherwise the rounded seconds must beat it.
-            if (Pannel_Script.GetComponent<Matrix>().Stop_Win == true && System.Math.Round(t) < PlayerPrefs.GetFloat("B_Seconds")
-                || PlayerPrefs.GetFloat("B_Seconds") == 0 && Pannel_Script.GetComponent<Matrix>().Stop_Win == true)
+            if (Panel.GetComponent<Matrix>().Stop_Win == true && System.Math.Round(t) < PlayerPrefs.GetFloat("B_Seconds")
+                || PlayerPrefs.GetFloat("B_Seconds") == 0 && Panel.GetComponent<Matrix>().Stop_Win == true)
             {
                 PlayerPrefs.SetString("Best_Time_String", time);
                 PlayerPrefs.SetFloat("B_Seconds", Mathf.Round(t));
@@ -109,11 +109,11 @@ public class Timer : MonoBehaviour
             
         }
         
-        if (Pannel_Script.GetComponent<Matrix>().Size == 5)
+        if (Panel.GetComponent<Matrix>().Size == 5)
         {
            
-            if (Pannel_Script.GetComponent<Matrix>().Stop_Win == true && System.Math.Round(t) < PlayerPrefs.GetFloat("B_Seconds_5x5") 
-                || PlayerPrefs.GetFloat("B_Seconds_5x5") == 0 && Pannel_Script.GetComponent<Matrix>().Stop_Win == true)
+            if (Panel.GetComponent<Matrix>().Stop_Win == true && System.Math.Round(t) < PlayerPrefs.GetFloat("B_Seconds_5x5") 
+                || PlayerPrefs.GetFloat("B_Seconds_5x5") == 0 && Panel.GetComponent<Matrix>().Stop_Win == true)
             {
                 PlayerPrefs.SetString("Best_Time_String_5x5", time);
                 PlayerPrefs.SetFloat("B_Seconds_5x5", Mathf.Round(t));
@@ -125,8 +125,8 @@ public class Timer : MonoBehaviour
 
         // The combined time-and-record string is written only when Score_2 reports a new 4x4 move
         // record.
-        if (Pannel_Script.GetComponent<Matrix>().Stop_Win == true && Pannel_Script.GetComponent<Score_2>().Record_new == true
-            && Pannel_Script.GetComponent<Matrix>().Size == 4)
+        if (Panel.GetComponent<Matrix>().Stop_Win == true && Panel.GetComponent<Score_2>().Record_new == true
+            && Panel.GetComponent<Matrix>().Size == 4)
         {
             PlayerPrefs.SetString("BestTime+Record", time);
             PlayerPrefs.Save();
@@ -135,13 +135,13 @@ public class Timer : MonoBehaviour
         }
 
 
-        if (Pannel_Script.GetComponent<Matrix>().Size == 4)
+        if (Panel.GetComponent<Matrix>().Size == 4)
         {
 
             best_time.text = "Best Time: " + PlayerPrefs.GetString("Best_Time_String");
         }
 
-        if (Pannel_Script.GetComponent<Matrix>().Size == 5)
+        if (Panel.GetComponent<Matrix>().Size == 5)
         {
             
             best_time.text = "Best Time: " + PlayerPrefs.GetString("Best_Time_String_5x5");
@@ -149,7 +149,7 @@ public class Timer : MonoBehaviour
 
         
         
-        if (Pannel_Script.GetComponent<Matrix>().Stop_Win == true)
+        if (Panel.GetComponent<Matrix>().Stop_Win == true)
         {
             now_time.text = "Now Time: " + time;
         }

@@ -6,7 +6,7 @@ using UnityEngine.UI;
 /// </summary>
 public class Win_1 : MonoBehaviour
 {
-    GameObject Matrix_Check;
+    GameObject Panel;
     GameObject TimePosition_Win;
     GameObject Score;
 
@@ -22,7 +22,7 @@ public class Win_1 : MonoBehaviour
 
     void Start()
     {
-        Matrix_Check = GameObject.Find("Panel");
+        Panel = GameObject.Find("Panel");
         TimePosition_Win = GameObject.Find("Pos_1");
         
         MusicOn = GetComponent<AudioSource>();
@@ -30,9 +30,9 @@ public class Win_1 : MonoBehaviour
 
     void Update()
     {
-        f_record = Matrix_Check.GetComponent<Score_2>().record;
+        f_record = Panel.GetComponent<Score_2>().record;
 
-        if (Matrix_Check.GetComponent<Matrix>().Stop_Win == true)
+        if (Panel.GetComponent<Matrix>().Stop_Win == true)
         {
             transform.position = TimePosition_Win.transform.position;
         }
@@ -42,7 +42,7 @@ public class Win_1 : MonoBehaviour
 
 
         // Chek keeps the sound to a single play; it plays only when music is on ("Ch_Music" is 0).
-        if (Matrix_Check.GetComponent<Matrix>().Stop_Win == true && Chek == false 
+        if (Panel.GetComponent<Matrix>().Stop_Win == true && Chek == false 
             && PlayerPrefs.GetInt("Ch_Music") == 0)
         {
             MusicOn.Play();
