@@ -9,7 +9,7 @@ public class Run_Text : MonoBehaviour
     public float x;
     public bool Ver;
     public int k;
-    Animator transform_text;
+    Animator Text_Animator;
     AudioSource Music;
     AudioListener Check_Music;
     public Text Author;
@@ -33,7 +33,7 @@ public class Run_Text : MonoBehaviour
 
         k = 0;
         Music = GetComponent<AudioSource>();
-        transform_text = GetComponent<Animator>();
+        Text_Animator = GetComponent<Animator>();
         Music_Off = GameObject.Find("_Music_On");
         // Overrides any inspector value, so the first message always waits for 1200 seconds.
         N_Rnd = 1200;
@@ -105,7 +105,7 @@ public class Run_Text : MonoBehaviour
                 Author.text = " Boring..... (((((";
             }
             // Replays the text animation for the new message.
-            transform_text.Play("Stop_Text");
+            Text_Animator.Play("Stop_Text");
         }
     }
 

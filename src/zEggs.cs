@@ -4,7 +4,7 @@ using UnityEngine.UI;
 
 public class zEggs : MonoBehaviour {
 
-    Animator Run_Text;
+    Animator Text_Animator;
     GameObject Text_Out;
 
     Text textEggs;
@@ -21,7 +21,7 @@ public class zEggs : MonoBehaviour {
 	void Start () {
         k = 0;
         Text_Out = GameObject.Find("Music_Name");
-        Run_Text = Text_Out.GetComponent<Animator>();
+        Text_Animator = Text_Out.GetComponent<Animator>();
 
         textEggs = Text_Out.GetComponent<Text>();
 
@@ -51,7 +51,7 @@ public class zEggs : MonoBehaviour {
         if (k == 20)
         {
             textEggs.text = "What are you fu%$@#ng doing???";
-            Run_Text.Play("Stop_Text");
+            Text_Animator.Play("Stop_Text");
 
             // At 20 clicks, the main music on Music_Name is muted before the joke audio starts.
             // Text_Out and MainSource are the same object.
@@ -62,27 +62,27 @@ public class zEggs : MonoBehaviour {
         if (k == 40)
         {
             textEggs.text = "Why???";
-            Run_Text.Play("Stop_Text");
+            Text_Animator.Play("Stop_Text");
         }
         if (k == 60)
         {
             textEggs.text = "Don't tuch!!!";
-            Run_Text.Play("Stop_Text");
+            Text_Animator.Play("Stop_Text");
         }
         if (k == 80)
         {
             textEggs.text = "I don't care. Translate: Мне все равно";
-            Run_Text.Play("Stop_Text");
+            Text_Animator.Play("Stop_Text");
         }
         if (k == 100)
         {
             textEggs.text = "TROLOLOLOLOL ^_^ 0_o <0_0>";
-            Run_Text.Play("Stop_Text");
+            Text_Animator.Play("Stop_Text");
         }
         if (k == 1000)
         {
             textEggs.text = "WOW  1000. Ты крут";
-            Run_Text.Play("Stop_Text");
+            Text_Animator.Play("Stop_Text");
         }
     }
 }
