@@ -9,7 +9,7 @@ using UnityEngine.UI;
 /// </summary>
 public class Matrix : MonoBehaviour
 { 
-    private bool Mod; 
+    private bool Solvable; 
 
     GameObject Sceane;
     /// <summary>
@@ -212,7 +212,7 @@ public class Matrix : MonoBehaviour
         // the parity test below passes.
         if (Size == 4)
         {
-            while (Mod == false) {
+            while (Solvable == false) {
                  N = 0;
                 e = 0;
                 l = 0;
@@ -283,9 +283,9 @@ public class Matrix : MonoBehaviour
                 N = n + e;
 
                 if (Size == 4 && N % 2 == 0)
-                    Mod = true;
+                    Solvable = true;
                 if (Size == 5 && N % 8 == 0)
-                    Mod = true; 
+                    Solvable = true; 
             }
         }
             // Places each tile by finding the unit whose index equals the cell's value.

@@ -15,7 +15,7 @@ public class Setting : MonoBehaviour
     public bool Check;
 
     public int k;
-    private bool Stop_Windows = true;
+    private bool Can_Open = true;
 
     void Start() 
     {
@@ -33,7 +33,7 @@ public class Setting : MonoBehaviour
         if (Panel.GetComponent<Matrix>().Stop_Win == true)
         {
             // After a win, clicks stop opening the window.
-            Stop_Windows = false;
+            Can_Open = false;
         }
     }
 
@@ -41,7 +41,7 @@ public class Setting : MonoBehaviour
     {
         
 
-        if (Stop_Windows == true)
+        if (Can_Open == true)
         {
             
             Window.transform.position = TimePoint.transform.position;

@@ -15,7 +15,7 @@ public class Win_1 : MonoBehaviour
     public int k;
     public Text Final_Record;
     public AudioSource MusicOn;
-    bool Chek;
+    bool Played;
 
 
     
@@ -41,12 +41,12 @@ public class Win_1 : MonoBehaviour
         Final_Record.text = f_record;
 
 
-        // Chek keeps the sound to a single play; it plays only when music is on ("Ch_Music" is 0).
-        if (Panel.GetComponent<Matrix>().Stop_Win == true && Chek == false 
+        // Played keeps the sound to one play; it plays only when music is on ("Ch_Music" is 0).
+        if (Panel.GetComponent<Matrix>().Stop_Win == true && Played == false 
             && PlayerPrefs.GetInt("Ch_Music") == 0)
         {
             MusicOn.Play();
-            Chek = true;
+            Played = true;
         }
 
        
