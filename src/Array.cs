@@ -21,11 +21,6 @@ public class Array : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        System.Random rand = new System.Random();
-        int i = rand.Next(0, 16);
-  
-
-
         // Length counts every element of the 4 by 4 array, so l becomes 16.
         l = m.Length;
     }

@@ -398,9 +398,8 @@ public class Matrix : MonoBehaviour
     /// </summary>
     public static bool Wins(bool Check)
     {
-        bool Check_2 = Check;
         bool Win;
-        if (Check_2 == true)
+        if (Check == true)
             Win = true;
         else
             Win = false;

@@ -61,8 +61,6 @@ public class Test : MonoBehaviour
         xE = System.Math.Round(EndPoint.transform.position.x, 3);
         yE = System.Math.Round(EndPoint.transform.position.y, 3);
 
-        bool Click_0 = Input.GetMouseButtonDown(0);
-
         // s is the straight-line gap to EndPoint; it only changes when the tile shares a row or
         // column with it.
         if (y == yE && x > xE)
@@ -172,8 +170,7 @@ public class Test : MonoBehaviour
 
         if (Click_Change.GetComponent<_Click_Off>().Sound_Click == true)
         {
-            AudioSource Click_0 = GetComponent<AudioSource>();
-            Click_0.Play();
+            GetComponent<AudioSource>().Play();
         }
 
         

@@ -19,8 +19,6 @@ public class TransformPos : MonoBehaviour
 
     void Update()
     {
-        bool Click_0 = Input.GetMouseButton(0);
-
         // s is only updated when exactly aligned on x or y; otherwise it keeps its last value.
         if (transform.position.y == EndPoint.transform.position.y)
         {
@@ -54,7 +52,7 @@ public class TransformPos : MonoBehaviour
             }
         }
 
-        if (Click_0 == true && s < 3)
+        if (Input.GetMouseButton(0) && s < 3)
         {
             if (transform.position.x == EndPoint.transform.position.x || transform.position.y == EndPoint.transform.position.y)
             {
