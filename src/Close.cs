@@ -4,10 +4,10 @@ public class Close : MonoBehaviour
 {
     GameObject Setting;
     public GameObject TimePoint_Close;
-    GameObject Check;
+    GameObject Menu_Button;
     void Start()
     {
-        Check = GameObject.Find("Button");
+        Menu_Button = GameObject.Find("Button");
         this.Setting = GameObject.Find("Setting");
     }
 
@@ -16,16 +16,16 @@ public class Close : MonoBehaviour
     {
         // Both objects are looked up once in Start; if either was missing, Update never closes the
         // window.
-        if (Check != null && this.Setting != null)
+        if (Menu_Button != null && this.Setting != null)
         {
-            if (Check.GetComponent<Menu_Mode>().Activetes == true)
+            if (Menu_Button.GetComponent<Menu_Mode>().Activetes == true)
             {
 
                 this.Setting.GetComponent<Setting>().Window.transform.position = new Vector2(1000,0);
                 this.Setting.GetComponent<Setting>().k = 0;
                 // Clearing the flag makes the close happen once per request instead of every
                 // frame.
-                Check.GetComponent<Menu_Mode>().Activetes = false;
+                Menu_Button.GetComponent<Menu_Mode>().Activetes = false;
             }
         }
     }

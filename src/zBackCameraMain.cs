@@ -7,11 +7,11 @@ public class zBackCameraMain : MonoBehaviour {
     GameObject Camera_Menu;
     GameObject Canvas_Main;
     GameObject Canvas_Mode;
-    GameObject Check;
+    GameObject Menu_Button;
 
 	// Use this for initialization
 	void Start () {
-        Check = GameObject.Find("Button");
+        Menu_Button = GameObject.Find("Button");
         Canvas_Main = GameObject.Find("Canvas");
         Canvas_Mode = GameObject.Find("Canvas_Mode");
         Main_Camera = GameObject.Find("Main Camera");
