@@ -106,7 +106,7 @@ public class Matrix : MonoBehaviour
             System.Random random = new System.Random(); 
             System.Random random2 = new System.Random(); 
             // Makes roughly 1000 to 3000 random slides.
-            for (int x1 = 0; x1 <= random.Next(1000, 3000); x1++)
+            for (int slide = 0; slide <= random.Next(1000, 3000); slide++)
             {
                 x = random2.Next(0, 1000);
                 y = random2.Next(0, 1000);
