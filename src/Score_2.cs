@@ -22,7 +22,7 @@ public class Score_2 : MonoBehaviour
 
     public int g;
     private int k;
-    private int j;
+    private int Win_Count;
 
     private int S_Wins;
 
@@ -49,7 +49,7 @@ public class Score_2 : MonoBehaviour
     public string Mode_Check;
     void Start() 
     {
-        j = PlayerPrefs.GetInt("Wins");
+        Win_Count = PlayerPrefs.GetInt("Wins");
         Wins_T = false;
 
         Panel = GameObject.Find("Panel");
@@ -124,12 +124,12 @@ public class Score_2 : MonoBehaviour
         
 
 
-        // Wins_T latches so j rises only once per win, even though Stop_Win stays true on every
-        // later frame.
+        // Wins_T latches so Win_Count rises only once per win, even though Stop_Win stays true on
+        // every later frame.
         if (Panel.GetComponent<Matrix>().Stop_Win == true && Wins_T == false)
         {
             
-            j++;
+            Win_Count++;
             Wins_T = true;
         }
 
@@ -154,7 +154,7 @@ public class Score_2 : MonoBehaviour
 
             Record_new = true;
             PlayerPrefs.SetInt("Records_5x5", g);
-            PlayerPrefs.SetInt("Wins", j);
+            PlayerPrefs.SetInt("Wins", Win_Count);
             PlayerPrefs.Save();
         }
 
@@ -176,14 +176,14 @@ public class Score_2 : MonoBehaviour
         if (Panel.GetComponent<Matrix>().Stop_Win == true & Panel.GetComponent<Matrix>().Size == 4) 
         {
             Score_F.text = "Score: " + score;
-            PlayerPrefs.SetInt("Wins", j);
+            PlayerPrefs.SetInt("Wins", Win_Count);
             PlayerPrefs.Save();
         }
 
         if (Panel.GetComponent<Matrix>().Stop_Win == true & Panel.GetComponent<Matrix>().Size == 5) 
         {
             Score_F.text = "Score: " + score;
-            PlayerPrefs.SetInt("Wins", j + 9);
+            PlayerPrefs.SetInt("Wins", Win_Count + 9);
             PlayerPrefs.Save();
         }
 
@@ -205,7 +205,7 @@ public class Score_2 : MonoBehaviour
             }
 
             record = IntRecord_4x4.ToString();
-            PlayerPrefs.SetInt("Wins", j);
+            PlayerPrefs.SetInt("Wins", Win_Count);
             RecordText.text = record;
         }
 
@@ -224,7 +224,7 @@ public class Score_2 : MonoBehaviour
             if (PlayerPrefs.GetInt("Mode_Image_01") > g || PlayerPrefs.GetInt("Mode_Image_01") == 0)
             {
                 PlayerPrefs.SetInt("Mode_Image_01", g);
-                PlayerPrefs.SetInt("Wins", j);
+                PlayerPrefs.SetInt("Wins", Win_Count);
                 PlayerPrefs.Save();
             }
         }

@@ -6,7 +6,7 @@ using UnityEngine.UI;
 /// </summary>
 public class Timer : MonoBehaviour
 {
-    float test;
+    float best_seconds;
     
     public float seconds_int;
 
@@ -105,7 +105,7 @@ public class Timer : MonoBehaviour
                 PlayerPrefs.Save();
             }
 
-            test = PlayerPrefs.GetFloat("B_Seconds");
+            best_seconds = PlayerPrefs.GetFloat("B_Seconds");
             
         }
         
@@ -120,7 +120,7 @@ public class Timer : MonoBehaviour
                 PlayerPrefs.Save();
             }
 
-            test = PlayerPrefs.GetFloat("B_Seconds_5x5");
+            best_seconds = PlayerPrefs.GetFloat("B_Seconds_5x5");
         }
 
         // The combined time-and-record string is written only when Score_2 reports a new 4x4 move

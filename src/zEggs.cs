@@ -15,11 +15,11 @@ public class zEggs : MonoBehaviour {
 
     GameObject Panel;
 
-    int k;
+    int Taps;
 
 	// Use this for initialization
 	void Start () {
-        k = 0;
+        Taps = 0;
         Text_Out = GameObject.Find("Music_Name");
         Text_Animator = Text_Out.GetComponent<Animator>();
 
@@ -45,10 +45,10 @@ public class zEggs : MonoBehaviour {
     void OnMouseDown()
     {
 
-        // k counts every click and is never reset. Messages appear only at exactly 20, 40, 60, 80,
-        // 100 and 1000 clicks.
-        k++;
-        if (k == 20)
+        // Taps counts every click and is never reset. Messages appear only at exactly 20, 40, 60,
+        // 80, 100 and 1000 clicks.
+        Taps++;
+        if (Taps == 20)
         {
             textEggs.text = "What are you fu%$@#ng doing???";
             Text_Animator.Play("Stop_Text");
@@ -59,27 +59,27 @@ public class zEggs : MonoBehaviour {
 
             MusicEggs.Play();
         }
-        if (k == 40)
+        if (Taps == 40)
         {
             textEggs.text = "Why???";
             Text_Animator.Play("Stop_Text");
         }
-        if (k == 60)
+        if (Taps == 60)
         {
             textEggs.text = "Don't tuch!!!";
             Text_Animator.Play("Stop_Text");
         }
-        if (k == 80)
+        if (Taps == 80)
         {
             textEggs.text = "I don't care. Translate: Мне все равно";
             Text_Animator.Play("Stop_Text");
         }
-        if (k == 100)
+        if (Taps == 100)
         {
             textEggs.text = "TROLOLOLOLOL ^_^ 0_o <0_0>";
             Text_Animator.Play("Stop_Text");
         }
-        if (k == 1000)
+        if (Taps == 1000)
         {
             textEggs.text = "WOW  1000. Ты крут";
             Text_Animator.Play("Stop_Text");
